@@ -1,0 +1,94 @@
+using Ultimate;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class cityGateTrigger : MonoBehaviour {
+
+
+	//create a game object
+	public GameObject gate1;
+	public GameObject gate2;
+	public GameObject gate_camera;
+	public GameObject fpsPlayer;
+	public GameObject fpsCamera;
+	public GameObject canvas;
+	public GameObject cf2;
+	public GameObject minimap2d;
+	public GameObject levelCompletePannel;
+	public Text infoText;
+	//text to show during application
+
+	public Transform gate1Open_Transform;
+	public Transform gate2Open_Transform;
+
+	private bool play;
+	private bool textcondiiton = true;
+	private bool condition = true;
+
+	public void OnTriggerEnter(Collider other)
+	{
+		infoText.text = "press 'Use' to open the gates";
+
+		if (other.gameObject.tag == "Player" && textcondiiton) {
+			play = true;
+		} 
+	
+	}
+
+	public void OnTriggerExit(Collider other)
+	{
+		if (other.gameObject.tag == "Player") {
+			infoText.text = string.Empty;
+			play = false;
+		}
+	}
+
+
+	void Update()
+	{
+		if (Ultimate.InputControl.usebutton) {
+			if (play == true) {
+				showAnimation ();
+				Invoke ("hideAnimation", 5);
+				textcondiiton = false;
+				GetComponent<BoxCollider> ().enabled = false;
+				infoText.text = string.Empty;
+			}
+		}
+	}
+
+
+	void Start () {
+		//disable animators
+		gate1.GetComponent<Animator>().enabled = false;
+		gate2.GetComponent<Animator>().enabled = false; 
+	}
+
+	void showAnimation()
+	{
+		canvas.SetActive (false);
+		cf2.SetActive (false);
+		fpsCamera.SetActive (false);
+		fpsPlayer.SetActive (false);
+		gate_camera.SetActive (true);
+		gate1.GetComponent<Animator>().enabled = true;
+		gate2.GetComponent<Animator>().enabled = true;
+		minimap2d.SetActive (false); 
+	}
+
+
+	void hideAnimation()
+	{
+		canvas.SetActive (true);
+		cf2.SetActive (false);
+		fpsCamera.SetActive (true);
+		fpsPlayer.SetActive (true);
+		gate_camera.SetActive (false);
+		gate1.GetComponent<Animator>().enabled = false;
+		gate1.transform.position = gate1Open_Transform.position;
+		gate2.GetComponent<Animator>().enabled = false;
+		gate2.transform.position = gate2Open_Transform.position;
+		levelCompletePannel.SetActive (true);
+		PlayerPrefs.SetInt ("level10 complete", 10);
+	}
+}

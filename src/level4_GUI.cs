@@ -1,0 +1,277 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+using UnityEngine.Advertisements;
+using GoogleMobileAds.Api;
+
+public class level4_GUI : MonoBehaviour {
+
+	private InterstitialAd interstitial;
+	public string adUnitId="ca-app-pub-3940256099942544/6300978111";
+	public string adUnitId_intrstl = "ca-app-pub-3940256099942544/1033173712";
+	public string gameId = "YOUR_GAME_ID";
+	private BannerView banner4;
+
+	public GameObject gameplayCanvas,soundOnButton,soundOffbutton,sound_object,levelCompletePannel,pausePannel,levelLose;
+	private LoadSceneMode mode;
+	public GameObject controlFreak;
+	private bool pauseCondition;
+	public GameObject player;
+	public GameObject objectives_pannel,objectiveImagePannel,minimap_pannel;
+	public Text HealthText,AmmoText;
+	private int floatToInt1;
+	public GameObject fireButton,runButton,zoomButton,jumpButton,objectiveButton,pauseButton,reloadButton,movePad,nextButton,usebutton,
+	backFromObjectivePannel,objectiveIMageButton,backFrom_imagePannel_button,image1,image2;
+
+	void Awake () {
+		Time.timeScale = 1;
+	}
+
+
+	void Start () {
+
+		if (sound_manager.isAudio_enabled == true) {
+			sound_object.SetActive (true);
+		} else if (sound_manager.isAudio_enabled == false) {
+			sound_object.SetActive (false);
+		}
+
+		if (Advertisement.isSupported) {
+			Advertisement.Initialize (gameId);
+		}
+
+		banner4 = new BannerView (adUnitId, AdSize.Banner, AdPosition.Bottom);
+		AdRequest adGood = new AdRequest.Builder ().Build ();
+
+		banner4.LoadAd (adGood);
+		banner4.Hide ();
+
+		interstitial = new InterstitialAd (adUnitId_intrstl);
+		AdRequest adrequest = new AdRequest.Builder ().Build ();
+		interstitial.LoadAd (adrequest);
+
+		plane_trigger.level4_planeTrigger=false;
+		floatToInt1=(int)FPSPlayer.playerHealthValue;
+		HealthText.text=floatToInt1.ToString();
+		levelCompletePannel.SetActive (false);
+		controlFreak.SetActive (true);
+		pauseCondition=false;
+		
+
+
+
+	}
+	
+
+	void Update () {
+		print ("plane_trigger.level4_planeTrigger  "+plane_trigger.level4_planeTrigger);
+		floatToInt1=(int)FPSPlayer.playerHealthValue;
+		HealthText.text=floatToInt1.ToString();
+		if (Input.GetKeyDown (KeyCode.Escape) || InputControl.pausButton) {
+			if (pauseCondition == false) {
+				pause ();
+				pauseCondition = true;
+			} else if (pauseCondition == true) {
+				resume ();
+				pauseCondition = false;
+			}
+		}
+			
+		if(FPSPlayer.playerHealthValue<1){
+			Invoke ("showLevelLose", 1);
+		}
+
+		if (showJett_animaiton.jetAnimation_ended == true) {
+			showLevelComplete ();
+		}
+
+		if (InputControl.objectiveButton == true) {
+			controlFreak.SetActive (false);
+			showObjectivePannel ();
+
+		}
+
+		if (InputControl.backFromObjective_pannel) {
+			ResumeFromObjectivePannel ();
+		}
+
+		if (InputControl.objectiveImageButton) {
+			showObjectiveImage ();
+		}
+
+		if (InputControl.backFromImage_pannel) {
+			resumeFromImage_pannel ();
+		}
+	}
+
+	public void pause(){
+		pausePannel.SetActive (true);
+		Time.timeScale = 0;
+		controlFreak.SetActive (false);
+		minimap_pannel.SetActive (false);
+		banner4.Show ();
+		if (interstitial.IsLoaded ()) {
+			interstitial.Show ();
+		}
+	}
+
+	public void restart(){
+		SceneManager.LoadScene (3, mode);
+		resetLevel ();
+		banner4.Hide ();
+	}
+
+	public void resume(){
+		pausePannel.SetActive (false);
+		Time.timeScale = 1;
+		controlFreak.SetActive (true);
+		minimap_pannel.SetActive (true);
+		banner4.Hide ();
+	}
+
+	public void GotoMainManue(){
+		SceneManager.LoadScene (0, mode);
+		resetLevel ();
+		if (interstitial.IsLoaded ()) {
+			interstitial.Show ();
+		}
+		banner4.Hide ();
+	}
+
+	public void Continue_pressed(){
+		SceneManager.LoadScene (1, mode);
+		gateEnterTrigger.playerEnterdTheGate=false;
+		level2Enter.plyerReachedThe_tower=false;
+		banner4.Hide ();
+		if (interstitial.IsLoaded ()) {
+			interstitial.Show ();
+		}
+	
+	}
+
+	private void showLevelComplete(){
+		levelCompletePannel.SetActive (true);
+		gateEnterTrigger.playerEnterdTheGate=false;
+		level2Enter.plyerReachedThe_tower=false;
+		controlFreak.SetActive (false);
+		minimap_pannel.SetActive (false);
+		Time.timeScale=0;
+		player.SetActive (false);
+		Time.timeScale = 0;
+		banner4.Show ();
+		if (interstitial.IsLoaded ()) {
+			interstitial.Show ();
+		}
+	}
+
+	public void showObjectivePannel(){
+		objectives_pannel.SetActive (true);
+
+		pausePannel.SetActive (false);
+		Time.timeScale = 0;
+		minimap_pannel.SetActive (false);
+		controlFreak.SetActive (true);
+		image1.SetActive (false);
+		image2.SetActive (false);
+
+		fireButton.SetActive (false);
+		zoomButton.SetActive (false);
+		runButton.SetActive (false);
+		jumpButton.SetActive (false);
+		objectiveButton.SetActive (false);
+		reloadButton.SetActive (false);
+		pauseButton.SetActive (false);
+		movePad.SetActive (false);
+		nextButton.SetActive (false);
+		usebutton.SetActive (false);
+		backFromObjectivePannel.SetActive (true);
+		objectiveIMageButton.SetActive (true);
+		banner4.Show ();
+		if (interstitial.IsLoaded ()) {
+			interstitial.Show ();
+		}
+	}
+
+	public void ResumeFromObjectivePannel(){
+		objectives_pannel.SetActive (false);
+		Time.timeScale = 1;
+		controlFreak.SetActive (true);
+		minimap_pannel.SetActive (true);
+		fireButton.SetActive (true);
+		zoomButton.SetActive (true);
+		runButton.SetActive (true);
+		jumpButton.SetActive (true);
+		objectiveButton.SetActive (true);
+		reloadButton.SetActive (true);
+		pauseButton.SetActive (true);
+		movePad.SetActive (true);
+		nextButton.SetActive (true);
+		usebutton.SetActive (true);
+		backFromObjectivePannel.SetActive (false);
+		objectiveIMageButton.SetActive (false);
+		image1.SetActive (true);
+		image2.SetActive (true);
+		banner4.Hide ();
+		if (interstitial.IsLoaded ()) {
+			interstitial.Show ();
+		}
+	}
+
+	public void showObjectiveImage(){
+		objectiveImagePannel.SetActive (true);
+		minimap_pannel.SetActive (false);
+		objectiveIMageButton.SetActive (false);
+		backFromObjectivePannel.SetActive (false);
+		backFrom_imagePannel_button.SetActive (true);
+		banner4.Show ();
+	}
+
+	public void resumeFromImage_pannel(){
+		objectiveImagePannel.SetActive (false);
+		backFrom_imagePannel_button.SetActive (false);
+		backFromObjectivePannel.SetActive (true);
+		objectiveIMageButton.SetActive (true);
+	}
+
+	private void showLevelLose(){
+		levelLose.SetActive (true);
+		gateEnterTrigger.playerEnterdTheGate=false;
+		level2Enter.plyerReachedThe_tower=false;
+		controlFreak.SetActive (false);
+		minimap_pannel.SetActive (false);
+		Time.timeScale=0;
+		player.SetActive (false);
+		banner4.Show ();
+		StartCoroutine (showAds ());
+	}
+		
+	public void resetLevel(){
+		infoTextManager.SwitchPressed = false;
+		infoTextManager.objective1 = false;
+		infoTextManager.objective2 = false;
+		infoTextManager.objective3 = false;
+		infoTextManager.objective4 = false;
+		showJett_animaiton.jetAnimation_ended = false;
+		gateTrigger.level4_gateTriggerSwitch = false;
+	}
+
+	public void musicOn(){
+		sound_manager.isAudio_enabled = true;
+		soundOnButton.SetActive (false);
+		soundOffbutton.SetActive (true);
+	}
+
+	public void musicOff(){
+		sound_manager.isAudio_enabled = false;
+		soundOffbutton.SetActive (false);
+		soundOnButton.SetActive (true);
+	}
+
+	IEnumerator showAds(){
+		while(!Advertisement.isInitialized || !Advertisement.IsReady())
+			yield return new WaitForSeconds(0.5f);
+
+		Advertisement.Show();
+	}
+}
