@@ -6,7 +6,7 @@ using UnityEngine.UI;
 public class levelManager_modified : MonoBehaviour {
 
 	LoadSceneMode mode = LoadSceneMode.Single;
-	public static int levelno;
+	public static int levelno { get { return level_Manager.levelno; } set { level_Manager.levelno = value; } }
 
 
 
