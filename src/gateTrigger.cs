@@ -17,7 +17,7 @@ public class gateTrigger : MonoBehaviour {
 	
 		if (other.gameObject.tag == "Player") {
 			
-			level4_gateTriggerSwitch = true;
+			level4_gateTriggerSwitch = false;
 		}
 	}
 }
