@@ -514,6 +514,7 @@ public GameObject switchText;
 		level2Enter.plyerReachedThe_tower = false;
 		switchPressed = false;
 		level3_heli_trigger.level3heliTrigger = false;
+		showHeliAnimation = false;
 	}
 
 	void hide_objective_onCanvas(){
