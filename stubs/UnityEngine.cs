@@ -5,6 +5,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -92,7 +93,7 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 	}
 
-	public enum Space { World, Self }
+	public enum Space { World }
 
 	public class Transform : Component
 	{
@@ -259,16 +260,13 @@ namespace UnityEngine
 			frameCount++;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
-			Component[] live = components.ToArray();
-			foreach (Component c in live)
-				if (Active(c) && !((MonoBehaviour)c).awoken) { ((MonoBehaviour)c).awoken = true; Send(c, "Awake"); }
-			foreach (Component c in live)
-			{
-				MonoBehaviour b = c as MonoBehaviour;
-				if (Active(c) && b.awoken && !b.started && b.enabled) { b.started = true; Send(b, "Start"); }
-			}
-			foreach (Component c in live)
-				if (Active(c) && ((MonoBehaviour)c).started && ((MonoBehaviour)c).enabled) Send(c, "Update");
+			List<MonoBehaviour> live = components.OfType<MonoBehaviour>().ToList();
+			foreach (MonoBehaviour b in live)
+				if (Active(b) && !b.awoken) { b.awoken = true; Send(b, "Awake"); }
+			foreach (MonoBehaviour b in live)
+				if (Active(b) && b.awoken && !b.started && b.enabled) { b.started = true; Send(b, "Start"); }
+			foreach (MonoBehaviour b in live)
+				if (Active(b) && b.started && b.enabled) Send(b, "Update");
 
 			List<Call> due = invokes.FindAll(i => i.due <= Time.time + epsilon);
 			due.Sort((a, b) => a.due.CompareTo(b.due));
@@ -335,9 +333,9 @@ namespace UnityEngine
 			routines.Add(r);
 		}
 
-		static bool Active(Component c)
+		static bool Active(MonoBehaviour b)
 		{
-			return c is MonoBehaviour && c && c.gameObject.activeSelf;
+			return b && b.gameObject.activeSelf;
 		}
 
 		static void Send(Component c, string message)
@@ -373,7 +371,7 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.SceneManagement
 {
-	public enum LoadSceneMode { Single, Additive }
+	public enum LoadSceneMode { Single }
 
 	public struct Scene
 	{
