@@ -42,6 +42,10 @@ public GameObject switchText;
 	
 	public GameObject level3_generator_trigger ; 
 
+	void Awake () {
+		Time.timeScale = 1;
+	}
+
  	void Start ()
     {
         FPSPlayer.playerHealthValue = 100;

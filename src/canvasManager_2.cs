@@ -43,6 +43,10 @@ public class canvasManager_2 : MonoBehaviour {
 
 	public GameObject image1, image2;
 
+	void Awake () {
+		Time.timeScale = 1;
+	}
+
 	void Start () {
 
 		if (sound_manager.isAudio_enabled == true) {

@@ -27,6 +27,10 @@ public class cityCanvasManager : MonoBehaviour {
 	public static int mytime=10;
 
 
+	void Awake () {
+		Time.timeScale = 1;
+	}
+
 	void Start () {
 
 		if (sound_manager.isAudio_enabled == true) {

@@ -70,6 +70,10 @@ public class desert_canvasManager2 : MonoBehaviour {
 	public GameObject minimap_pannel;
 
 
+	void Awake () {
+		Time.timeScale = 1;
+	}
+
 	void Start() {
 
 		if (sound_manager.isAudio_enabled) {
