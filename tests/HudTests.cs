@@ -126,4 +126,21 @@ public class HudTests
 		WalkHud(hud, 7);
 		SwitchMusic(hud);
 	}
+
+	[Fact]
+	public void Huds_ofScenes2_4_5_7_8_runTimeAgainAfterALostOrPausedLevel()
+	{
+		foreach (System.Func<MonoBehaviour> open in new System.Func<MonoBehaviour>[] { Host.Add<GameplayGUI>, Host.Add<desert_canvasManager2>, Host.Add<canvasManager_2>, Host.Add<cityCanvasManager> })
+		{
+			PlayerLoop.Reset();
+			Time.timeScale = 0;
+			dynamic hud = open();
+			PlayerLoop.Frame();
+			GameObject lose = hud.levelLose;
+			lose.SetActive(false);
+			FPSPlayer.playerHealthValue = 0;
+			PlayerLoop.Run(1.1f);
+			Assert.True(lose.activeSelf, hud.GetType().Name);
+		}
+	}
 }
