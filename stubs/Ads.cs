@@ -1,6 +1,7 @@
 // Stand-in for the two ad SDKs that the scripts call: Google Mobile Ads (GoogleMobileAds.Api) and Unity Ads
-// (UnityEngine.Advertisements). An ad service is not rebuilt here: no ad is ever served, so nothing is
-// supported, loaded or ready, and loading, showing and hiding an ad do nothing.
+// (UnityEngine.Advertisements). An ad service is not rebuilt here: no AdMob ad is ever served, and loading,
+// showing, hiding and destroying one do nothing. A Unity Ads video is ready only once the host (a test's own
+// call) serves one with Advertisement.Serve; showing it counts it in Advertisement.shown.
 namespace GoogleMobileAds.Api
 {
 	public enum AdPosition { Top, Bottom }
@@ -24,6 +25,7 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { }
 		public void Show() { }
 		public void Hide() { }
+		public void Destroy() { }
 	}
 
 	public class InterstitialAd
@@ -32,6 +34,7 @@ namespace GoogleMobileAds.Api
 		public void LoadAd(AdRequest request) { }
 		public bool IsLoaded() { return false; }
 		public void Show() { }
+		public void Destroy() { }
 	}
 }
 
@@ -40,9 +43,15 @@ namespace UnityEngine.Advertisements
 	public static class Advertisement
 	{
 		public static bool isSupported { get { return false; } }
-		public static bool isInitialized { get { return false; } }
+		static bool served;
+		public static int shown { get; private set; }
+
+		public static bool isInitialized { get { return served; } }
 		public static void Initialize(string gameId) { }
-		public static bool IsReady() { return false; }
-		public static void Show() { }
+		public static bool IsReady() { return served; }
+		public static void Show() { if (served) shown++; }
+
+		// The host's part: the ad network has a video ready to show, or has none.
+		public static void Serve(bool ready) { served = ready; }
 	}
 }

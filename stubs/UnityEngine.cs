@@ -59,7 +59,12 @@ namespace UnityEngine
 
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active; } }
-		public void SetActive(bool value) { active = value; }
+
+		public void SetActive(bool value)
+		{
+			if (destroyed) throw new MissingReferenceException("The object of type 'GameObject' has been destroyed: " + name);
+			active = value;
+		}
 
 		public T AddComponent<T>() where T : Component, new()
 		{
@@ -121,6 +126,11 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time)
 		{
 			PlayerLoop.invokes.Add(new PlayerLoop.Call { owner = this, method = methodName, due = Time.time + time });
+		}
+
+		public bool IsInvoking(string methodName)
+		{
+			return PlayerLoop.invokes.Exists(i => i.owner == this && i.method == methodName);
 		}
 
 		public void StartCoroutine(IEnumerator routine)
@@ -232,6 +242,17 @@ namespace UnityEngine
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
 
+	public class WaitForSecondsRealtime
+	{
+		internal float seconds;
+		public WaitForSecondsRealtime(float time) { seconds = time; }
+	}
+
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message) { }
+	}
+
 	[AttributeUsage(AttributeTargets.Class)]
 	public class ExecuteInEditMode : Attribute { }
 
@@ -244,6 +265,7 @@ namespace UnityEngine
 			public string method;
 			public IEnumerator routine;
 			public float due;
+			public bool realtime;
 			public int frame;
 		}
 
@@ -252,12 +274,14 @@ namespace UnityEngine
 		internal static List<Call> invokes = new List<Call>();
 		static List<Call> routines = new List<Call>();
 		static int frameCount;
+		static float realtime;
 		const float epsilon = 1e-4f;
 
 		// One frame: Awake, Start and Update of the live scripts, then the Invokes and coroutines that are due.
 		public static void Frame(float seconds = 1 / 30f)
 		{
 			frameCount++;
+			realtime += seconds;
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 			List<MonoBehaviour> live = components.OfType<MonoBehaviour>().ToList();
@@ -279,7 +303,7 @@ namespace UnityEngine
 			{
 				routines.Remove(r);
 				if (!r.owner) continue;
-				if (r.frame >= frameCount || r.due > Time.time + epsilon) routines.Add(r);
+				if (r.frame >= frameCount || r.due > (r.realtime ? realtime : Time.time) + epsilon) routines.Add(r);
 				else Step(r);
 			}
 			Input.ReleaseKeys();
@@ -306,6 +330,7 @@ namespace UnityEngine
 			Input.ReleaseKeys();
 			Input.axes.Clear();
 			ControlFreak2.CF2Input.held.Clear();
+			Advertisements.Advertisement.Serve(false);
 			SceneManager.LoadScene(0, LoadSceneMode.Single);
 			SceneManager.loading = false;
 			Application.isPlaying = true;
@@ -328,7 +353,9 @@ namespace UnityEngine
 		internal static void Step(Call r)
 		{
 			if (!r.routine.MoveNext()) return;
-			r.due = r.routine.Current is WaitForSeconds wait ? Time.time + wait.seconds : 0;
+			r.realtime = r.routine.Current is WaitForSecondsRealtime;
+			r.due = r.routine.Current is WaitForSeconds wait ? Time.time + wait.seconds
+				: r.routine.Current is WaitForSecondsRealtime real ? realtime + real.seconds : 0;
 			r.frame = frameCount;
 			routines.Add(r);
 		}
