@@ -32,6 +32,7 @@ public class level9_animation : MonoBehaviour
 
         if (StartAnim)
         {
+            StartAnim = false;
             newEnvironment_canvas.calculate_playerHealth = false;
             minimap.SetActive(false);
             plane.SetActive(true);

@@ -64,8 +64,9 @@ public class level9_fusebox_trigger : MonoBehaviour
             timebomb_Text.text = Mathf.FloorToInt(timevalue).ToString();
         }
 
-        if (timevalue < 1)
+        if (timevalue < 1 && decreaseTime)
         {
+            decreaseTime = false;
             timeBombText.SetActive(false);
             manager_object.GetComponent<level9_animation>().enabled = true;
             level9_anim_objects.SetActive(true);
