@@ -65,6 +65,7 @@ public class enableAndDisable : MonoBehaviour {
         if (level_Manager.levelno == 7 && !beachCollider_script.playerEnable_condition && !car_playerTrigger.carEnable_condition && !carGate_trigger.carReached_gate)  //  level 7 first ship scene
         {
             print("firstcond  ");
+            norunConditon = false;
 
             newEnvironment_canvas.calculate_playerHealth = false;
             ship.SetActive(true);

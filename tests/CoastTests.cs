@@ -101,6 +101,17 @@ public class CoastTests
 		PlayerLoop.Frame();
 		Assert.True(select.button7.interactable);
 		Assert.False(select.button8.interactable);
+
+		select.Level7Clicked();		// played again: the car stage comes again
+		PlayerLoop.Frame();
+		Scene();
+		car = Host.Add<car_playerTrigger>();
+		PlayerLoop.Frame();
+		car.OnTriggerEnter(body);
+		PlayerLoop.Frame();
+		Scene();
+		PlayerLoop.Frame();
+		Assert.False(hud.player);
 	}
 
 	[Fact]
