@@ -73,6 +73,7 @@ public class newMilitaryenv_gate : MonoBehaviour {
 		gate_camera.SetActive (false);
 		fpsbody.SetActive (true);
 		cf2.SetActive (true);
+		minimap2d.SetActive (true);
 		gate1.GetComponent<Animator> ().enabled = false;
 		gate1.transform.position = gate1Open_Transform.position;
 		gate2.GetComponent<Animator> ().enabled = false;

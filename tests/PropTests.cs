@@ -67,6 +67,7 @@ public class PropTests
 		Assert.False(gate.gate_camera.activeSelf);
 		Assert.True(gate.cf2.activeSelf);
 		Assert.True(gate.fpsPlayer.activeSelf);
+		Assert.True(gate.minimap2d.activeSelf);
 	}
 
 	[Fact]
