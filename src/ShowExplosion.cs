@@ -64,8 +64,8 @@ public class ShowExplosion : MonoBehaviour {
 	{
 		controlFreak.SetActive (true);
 		canvas.SetActive (true);
-		explosion1.SetActive (true);
-		explosion2.SetActive (true);
+		explosion1.SetActive (false);
+		explosion2.SetActive (false);
 		explosion_camera.SetActive (false);
 		fpsPlayer.SetActive (true);
 		fpsCamera.SetActive (true);
@@ -81,6 +81,7 @@ public class ShowExplosion : MonoBehaviour {
 		explosion1.SetActive (true);
 		explosion2.SetActive (true);
 		grenadeClone.SetActive (true);
+		updateCondition = false;
 		timebom2.SetActive (false);
 		timeBomb1.SetActive (false);
 	}

@@ -25,11 +25,11 @@ public class boxScript : MonoBehaviour {
 					infoText.text = string.Empty;
 					objective1_nimimap_image.SetActive (false);
 				}
+			}else if(boxTrigger.box_Trigger == false){
+				print ("sljfljdd");
+				infoText.text = string.Empty ;
 			}
 		
-		}else if(boxTrigger.box_Trigger == false){
-			print ("sljfljdd");
-			infoText.text = string.Empty ;
 		}
 
 

@@ -27,9 +27,8 @@ public class cityGateTrigger : MonoBehaviour {
 
 	public void OnTriggerEnter(Collider other)
 	{
-		infoText.text = "press 'Use' to open the gates";
-
 		if (other.gameObject.tag == "Player" && textcondiiton) {
+			infoText.text = "press 'Use' to open the gates";
 			play = true;
 		} 
 	

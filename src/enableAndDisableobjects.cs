@@ -62,7 +62,7 @@ public class enableAndDisableobjects : MonoBehaviour {
 			level2_npcs.SetActive (true);
 
 			levl1_npcs.SetActive (false);
-			level3_npc.SetActive (true);
+			level3_npc.SetActive (false);
 
 			player.transform.position = level2_playerTransform.position;
 

@@ -29,11 +29,10 @@ public class level9_gateButton_trigger : MonoBehaviour {
 
     public void OnTriggerEnter(Collider other)
     {
-        
-        infoText.text = "press 'Use' to open the gates";
 
         if (other.gameObject.tag == "Player" && textcondiiton)
         {
+            infoText.text = "press 'Use' to open the gates";
             play = true;
         }
 

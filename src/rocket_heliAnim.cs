@@ -31,7 +31,7 @@ public class rocket_heliAnim : MonoBehaviour {
 		if (other.gameObject.tag == "Player") {
 			snow_heliEnter = true;
 
-			if (bombScript_snow.bombsActvated == true) {
+			if (bombScript_snow.bombsActvated == true && !IsInvoking ("hideAnim")) {
 
 				cf2.SetActive (false);
 
