@@ -541,7 +541,7 @@ public GameObject switchText;
 	IEnumerator showAds(){
 		while ((!Advertisement.isInitialized) || (!Advertisement.IsReady()))
 		{
-			yield return new WaitForSeconds(0.5f);
+			yield return new WaitForSecondsRealtime(0.5f);
 		}
 		
 		Advertisement.Show();

@@ -310,7 +310,7 @@ public class canvasManager_2 : MonoBehaviour {
 
 		while (!Advertisement.isInitialized || !Advertisement.IsReady())  
 		{
-			yield return new WaitForSeconds(0.5f);
+			yield return new WaitForSecondsRealtime(0.5f);
 		}
 		Advertisement.Show (); 
 	}	

@@ -244,7 +244,7 @@ public class cityCanvasManager : MonoBehaviour {
 
 	IEnumerator showAds(){
 		while(!Advertisement.isInitialized || !Advertisement.IsReady())
-			yield return new WaitForSeconds(0.5f);
+			yield return new WaitForSecondsRealtime(0.5f);
 
 		Advertisement.Show();
 	}

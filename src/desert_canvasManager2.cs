@@ -377,7 +377,7 @@ public class desert_canvasManager2 : MonoBehaviour {
 	IEnumerator showAds()
 	{
 		while (!Advertisement.isInitialized || !Advertisement.IsReady())
-			yield return new WaitForSeconds(0.5f);
+			yield return new WaitForSecondsRealtime(0.5f);
 
 		Advertisement.Show();
 	}

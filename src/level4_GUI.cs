@@ -270,7 +270,7 @@ public class level4_GUI : MonoBehaviour {
 
 	IEnumerator showAds(){
 		while(!Advertisement.isInitialized || !Advertisement.IsReady())
-			yield return new WaitForSeconds(0.5f);
+			yield return new WaitForSecondsRealtime(0.5f);
 
 		Advertisement.Show();
 	}

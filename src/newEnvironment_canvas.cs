@@ -387,7 +387,7 @@ public class newEnvironment_canvas : MonoBehaviour
     {
         while (!Advertisement.isInitialized || !Advertisement.IsReady())
         {
-            yield return new WaitForSeconds(0.5f);
+            yield return new WaitForSecondsRealtime(0.5f);
         }
         Advertisement.Show();
     }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -46,6 +47,10 @@ public class HudTests
 		Assert.True(lose.activeSelf);
 		Assert.False((bool)hud.player.activeSelf);
 		Assert.Equal(0, Time.timeScale);
+		int shown = Advertisement.shown;
+		Advertisement.Serve(true);
+		PlayerLoop.Run(0.6f);
+		Assert.Equal(shown + 1, Advertisement.shown);
 
 		hud.restart();
 		Assert.Equal(restartScene, SceneManager.GetActiveScene().buildIndex);

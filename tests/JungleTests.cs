@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.SceneManagement;
 using Xunit;
 
@@ -103,6 +104,10 @@ public class JungleTests
 		Assert.False(gui.player.activeSelf);
 		Assert.False(gui.npcs.activeSelf);
 		Assert.Equal(0, Time.timeScale);
+		int shown = Advertisement.shown;
+		Advertisement.Serve(true);
+		PlayerLoop.Run(0.6f);
+		Assert.Equal(shown + 1, Advertisement.shown);
 	}
 
 	[Fact]
