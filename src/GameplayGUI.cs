@@ -163,14 +163,14 @@ public GameObject switchText;
 		}
 		
 
-		if(FPSPlayer.playerHealthValue < 1 ){
+		if(FPSPlayer.playerHealthValue < 1 && !IsInvoking ("showLevelLose")){
 			Invoke("showLevelLose",1);
 		}
 	
 		generatorSwitch ();
 
 	
-		if ( objective_manager.level1_objective == true ) {
+		if ( objective_manager.level1_objective == true && !IsInvoking ("showLevelComplete")) {
 			
 			ojbective_complete_on_canvasText.text = "objective complete";	
 				Invoke("hide_objective_onCanvas",3);	
@@ -180,7 +180,7 @@ public GameObject switchText;
 				Invoke ("showLevelComplete", 1);			
 				PlayerPrefs.SetInt ("level1 complete",1);
 		
-		}else if ( objective_manager.level2_objective1 == true) {
+		}else if ( objective_manager.level2_objective1 == true && !IsInvoking ("showLevelComplete")) {
 			
 			ojbective_complete_on_canvasText.text = "objective complete";
 			Invoke("hide_objective_onCanvas",3);	

@@ -99,7 +99,7 @@ public class canvasManager_2 : MonoBehaviour {
 
 
 			}
-		if (FPSPlayer.playerHealthValue < 1) {
+		if (FPSPlayer.playerHealthValue < 1 && !IsInvoking ("showLevelLose")) {
 			Invoke ("showLevelLose", 1f);
 		}
 		//--------------------------------condioitions of objective---------------------------------

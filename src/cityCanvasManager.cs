@@ -74,7 +74,7 @@ public class cityCanvasManager : MonoBehaviour {
 			}
 		}
 
-		if(FPSPlayer.playerHealthValue<1){
+		if(FPSPlayer.playerHealthValue<1 && !IsInvoking ("showLevelLose")){
 			Invoke ("showLevelLose", 1);
 		}
 

@@ -165,7 +165,7 @@ public class desert_canvasManager2 : MonoBehaviour {
 				pauseCondition = false;
 			}
 		}
-		if (FPSPlayer.playerHealthValue < 1) {
+		if (FPSPlayer.playerHealthValue < 1 && !IsInvoking ("showLevelLose")) {
 			Invoke ("showLevelLose", 1);
 		}
 		if (DesertHeli_Trigger_Script.desert_heliAnimation_ended) 

@@ -78,12 +78,13 @@ public class level4_GUI : MonoBehaviour {
 			}
 		}
 			
-		if(FPSPlayer.playerHealthValue<1){
+		if(FPSPlayer.playerHealthValue<1 && !IsInvoking ("showLevelLose")){
 			Invoke ("showLevelLose", 1);
 		}
 
 		if (showJett_animaiton.jetAnimation_ended == true) {
 			showLevelComplete ();
+			showJett_animaiton.jetAnimation_ended = false;
 		}
 
 		if (InputControl.objectiveButton == true) {

@@ -114,7 +114,7 @@ public class newEnvironment_canvas : MonoBehaviour
         }
 
 
-        if (FPSPlayer.playerHealthValue < 1 && calculate_playerHealth)
+        if (FPSPlayer.playerHealthValue < 1 && calculate_playerHealth && !IsInvoking("showLevelLose"))
         {
             Invoke("showLevelLose", 1);
 
