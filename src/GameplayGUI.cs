@@ -422,7 +422,7 @@ public GameObject switchText;
 			backImage2.SetActive (true);
 			break;
 		case 3:
-			backImage2.SetActive (true);
+			backImage3.SetActive (true);
 			break;
 
 		}

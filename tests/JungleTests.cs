@@ -189,7 +189,10 @@ public class JungleTests
 		heli.canvas = gui.gameObject;
 		heli.fpsPlayer = gui.player;
 		PlayerLoop.Wire(heli).heli.AddComponent<Animator>().enabled = false;
+		gui.backImage3.SetActive(false);
 		PlayerLoop.Frame();
+		gui.showObjectiveImages();
+		Assert.True(gui.backImage3.activeSelf);
 		Assert.False(gui.switchText.activeSelf);
 		generator.OnTriggerEnter(body);
 		PlayerLoop.Frame();
