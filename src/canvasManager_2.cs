@@ -92,7 +92,7 @@ public class canvasManager_2 : MonoBehaviour {
 				pause ();
 					pauseCondition = true;
 
-				} else if(pauseCondition == true){
+				} else if(pauseCondition == true && !levelLose.activeSelf){
 					resume();
 					pauseCondition = false;
 				}
@@ -147,6 +147,7 @@ public class canvasManager_2 : MonoBehaviour {
 		pausePannel.SetActive (false);
 		Time.timeScale = 1f;
 		controlFreak.SetActive(true);
+		objectiveButton_onCancas.SetActive (true);
 		minimap_pannel.SetActive (true);
 		banner4.Hide ();
 

@@ -68,7 +68,7 @@ public class cityCanvasManager : MonoBehaviour {
 			if (pauseCondition == false) {
 				pause ();
 				pauseCondition = true;
-			} else if (pauseCondition == true) {
+			} else if (pauseCondition == true && !levelLose.activeSelf) {
 				resume ();
 				pauseCondition = false;
 			}
@@ -116,6 +116,7 @@ public class cityCanvasManager : MonoBehaviour {
 		pausePannel.SetActive (false);
 		Time.timeScale = 1;
 		controlFreak.SetActive (true);
+		objectiveButton_onCancas.SetActive (true);
 		minimap_pannel.SetActive (true);
 		banner4.Hide ();
 	}

@@ -160,7 +160,7 @@ public class desert_canvasManager2 : MonoBehaviour {
 				pause ();
 				pauseCondition = true;
 
-			} else if (pauseCondition) {
+			} else if (pauseCondition && !levelLose.activeSelf) {
 				resume ();
 				pauseCondition = false;
 			}

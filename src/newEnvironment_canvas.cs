@@ -105,7 +105,7 @@ public class newEnvironment_canvas : MonoBehaviour
                 pauseCondition = true;
 
             }
-            else if(pauseCondition)
+            else if(pauseCondition && !levelLose.activeSelf)
             {
                 resume();
                 pauseCondition = false;
