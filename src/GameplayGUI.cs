@@ -46,6 +46,11 @@ public GameObject switchText;
 		Time.timeScale = 1;
 	}
 
+	void OnDestroy () {
+		bannerView3.Destroy ();
+		interstitial.Destroy ();
+	}
+
  	void Start ()
     {
         FPSPlayer.playerHealthValue = 100;

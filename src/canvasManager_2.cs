@@ -47,6 +47,10 @@ public class canvasManager_2 : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 
+	void OnDestroy () {
+		banner4.Destroy ();
+	}
+
 	void Start () {
 
 		if (sound_manager.isAudio_enabled == true) {

@@ -31,6 +31,10 @@ public class cityCanvasManager : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 
+	void OnDestroy () {
+		banner4.Destroy ();
+	}
+
 	void Start () {
 
 		if (sound_manager.isAudio_enabled == true) {

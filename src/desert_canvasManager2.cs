@@ -74,6 +74,11 @@ public class desert_canvasManager2 : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 
+	void OnDestroy () {
+		banner4.Destroy ();
+		interstitial.Destroy ();
+	}
+
 	void Start() {
 
 		if (sound_manager.isAudio_enabled) {

@@ -28,6 +28,11 @@ public class level4_GUI : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 
+	void OnDestroy () {
+		banner4.Destroy ();
+		interstitial.Destroy ();
+	}
+
 
 	void Start () {
 

@@ -31,6 +31,11 @@ public class manueScript : MonoBehaviour
 		isfirstRunComplete = PlayerPrefs.GetInt ("isFirstRunComplete");
 	}
 
+	void OnDestroy () {
+		bannerView.Destroy ();
+		interstitial.Destroy ();
+	}
+
 	void Start () 
 	{	
 

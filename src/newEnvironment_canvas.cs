@@ -54,6 +54,12 @@ public class newEnvironment_canvas : MonoBehaviour
 
     public string gameId = "YOUR_UNITY_ADS_GAME_ID";
 
+    void OnDestroy()
+    {
+        banner4.Destroy();
+        interstitial.Destroy();
+    }
+
     void Start()
     {
         if (Advertisement.isSupported)
