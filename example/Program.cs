@@ -18,8 +18,9 @@ static class Program
 		PlayerLoop.Frame();
 
 		if (SceneManager.GetActiveScene().buildIndex != 1) return 1;
-		LevelSelect().level1Clicked();
+		level_Manager select = LevelSelect();
 		Console.WriteLine("> Level select: the player taps level 1");
+		select.level1Clicked();
 		PlayerLoop.Frame();
 
 		if (SceneManager.GetActiveScene().buildIndex != 2) return 1;
