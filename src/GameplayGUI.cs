@@ -483,7 +483,6 @@ public GameObject switchText;
 
 	void generatorSwitch(){
 
-		bool isTrue = true;
 		bool entred = level3_generater_collider.playerEntered_generator_trigger;
 
 
@@ -491,7 +490,7 @@ public GameObject switchText;
 			switchText.SetActive (false);
 			switchPressed = false;
 
-		} else if (entred == isTrue) {
+		} else if (entred == true) {
 
 			if (condition2 != true) {
 

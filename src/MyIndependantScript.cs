@@ -7,9 +7,7 @@ public class MyIndependantScript : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        int responder = levelManager_modified.levelno;
-
-        switch (responder)
+        switch (levelManager_modified.levelno)
         {
             case 1:
                 Enemy2DGUI = new GameObject[9];

@@ -18,7 +18,6 @@ public class infoTextManager : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool statement=true;
 		if(wallCondition){
 			if(level4_wallTrigger.PlayerEntered){
 				objective_indicator.text="Objective1 complete";
@@ -37,7 +36,7 @@ public class infoTextManager : MonoBehaviour {
 				SwitchPressed=false;
 			}
 
-			if (gateTrigger.level4_gateTriggerSwitch == statement) {
+			if (gateTrigger.level4_gateTriggerSwitch == true) {
 				print("conditon=0");
 				infoText.text = "press button";
 				if (InputControl.usebutton) {
@@ -59,7 +58,7 @@ public class infoTextManager : MonoBehaviour {
 			}
 
 
-			if (tableTrigger.level4_table_trigger_enter == statement) {
+			if (tableTrigger.level4_table_trigger_enter == true) {
 				if (condition3) {
 					infoText.text = "picked the  Documents now go to jetplane";
 					if (InputControl.usebutton&&SwitchPressed) {
