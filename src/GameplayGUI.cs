@@ -263,26 +263,26 @@ public GameObject switchText;
     {
 
 		bannerView3.Hide ();
-		int levelNumberCount = 0;
+		int sceneIndex = 0;
 
 
 		switch (currentLevelNO) {
 			
 		case 1:
-			levelNumberCount = 2;
+			sceneIndex = 2;
 			break;
 		case 2:
-			levelNumberCount = 2;
+			sceneIndex = 2;
 			break;
 		case 3:
-			levelNumberCount = 2;
+			sceneIndex = 2;
 			break;
 		case 4:
-			levelNumberCount = 3;
+			sceneIndex = 3;
 			break;
 		}
 		
-		SceneManager.LoadScene (levelNumberCount, mode);	
+		SceneManager.LoadScene (sceneIndex, mode);	
 		gateEnterTrigger.playerEnterdTheGate = false;
 		level2Enter.plyerReachedThe_tower = false;
 		resetAll();

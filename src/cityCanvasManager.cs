@@ -44,9 +44,9 @@ public class cityCanvasManager : MonoBehaviour {
 		}
 
 		banner4 = new BannerView (adUnitId, AdSize.Banner, AdPosition.Bottom);
-		AdRequest adGood = new AdRequest.Builder ().Build ();
+		AdRequest request = new AdRequest.Builder ().Build ();
 
-		banner4.LoadAd (adGood);
+		banner4.LoadAd (request);
 		banner4.Hide ();
 
 		if (Advertisement.isSupported) {

@@ -47,9 +47,9 @@ public class level4_GUI : MonoBehaviour {
 		}
 
 		banner4 = new BannerView (adUnitId, AdSize.Banner, AdPosition.Bottom);
-		AdRequest adGood = new AdRequest.Builder ().Build ();
+		AdRequest request = new AdRequest.Builder ().Build ();
 
-		banner4.LoadAd (adGood);
+		banner4.LoadAd (request);
 		banner4.Hide ();
 
 		interstitial = new InterstitialAd (adUnitId_intrstl);
